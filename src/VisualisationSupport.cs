@@ -1,0 +1,24 @@
+using System;
+using _3S.CoDeSys.VisualElem;
+
+namespace VisualisationEnhancement {
+    /// <summary>
+    /// Writes one member value on a screen element by numeric member identifier, silently doing
+    /// nothing when the element or member cannot be found.
+    /// </summary>
+    public static class VisualisationSupport {
+        public static void AssignValueToVisualisationElement(IComparable element, long identifier, object value) {
+            IVisualElemMemberProvider provider = element as IVisualElemMemberProvider;
+            if(provider == null) {
+                return;
+            }
+            // The value is passed to the lookup as well as assigned afterwards, so the member is
+            // resolved for that value before it is set.
+            IVisualElemMember check = provider.GetVisualElemMember(identifier, null, true, value);
+            if(check == null) {
+                return;
+            }
+            check.Value = value;
+        }
+    }
+}
