@@ -142,27 +142,27 @@ namespace VisualisationEnhancement
 
         public IVisualElem CreateVisualElement(string instanceName)
         {
-            var creator = ComboBoxCreator.CreateVisualElement(instanceName);
+            var element = ComboBoxCreator.CreateVisualElement(instanceName);
             // Font settings are written only when a font name is given; otherwise the element
             // keeps its default font.
             if (!String.IsNullOrEmpty(FontName))
             {
                 // The user setting is switched to its own font first so the font values that
                 // follow are taken into account.
-                VisualisationSupport.AssignValueToVisualisationElement(creator, UserSettingId, "OWN");
+                VisualisationSupport.AssignValueToVisualisationElement(element, UserSettingId, "OWN");
                 // The order of the list matters: name, size, style, a fixed byte of 1, then
                 // colour.
                 ArrayList fontSettings = new ArrayList {FontName, FontSize, FontStyle, (byte) 1, FontColor};
-                VisualisationSupport.AssignValueToVisualisationElement(creator, FontSettingId,fontSettings);
+                VisualisationSupport.AssignValueToVisualisationElement(element, FontSettingId,fontSettings);
             }
             // The filter is set only when a subrange is in use as well, so FilterSubRange alone
             // changes nothing.
             if (useSubrange && FilterSubRange)
             {
                 
-                VisualisationSupport.AssignValueToVisualisationElement(creator,FilterInputId, true);
+                VisualisationSupport.AssignValueToVisualisationElement(element,FilterInputId, true);
             }
-            return creator;
+            return element;
         }
 
         public List<IInputActionCreator> GetInputActions(string eventName)

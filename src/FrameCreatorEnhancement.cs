@@ -387,16 +387,16 @@ namespace VisualisationEnhancement {
         /// already applied, then writes each movement expression that is set.
         /// </summary>
         public IVisualElem CreateVisualElement(string instanceName) {
-            IVisualElem implementation = FrameCreator.CreateVisualElement(instanceName);
+            IVisualElem frame = FrameCreator.CreateVisualElement(instanceName);
             // An empty expression is skipped rather than written, so an unset axis keeps whatever
             // value the created element already had.
             if (!String.IsNullOrEmpty(AbsoluteMovementX)) {
-                VisualisationSupport.AssignValueToVisualisationElement(implementation, AbsoluteMovementXId, AbsoluteMovementX);
+                VisualisationSupport.AssignValueToVisualisationElement(frame, AbsoluteMovementXId, AbsoluteMovementX);
             }
             if (!String.IsNullOrEmpty(AbsoluteMovementY)) {
-                VisualisationSupport.AssignValueToVisualisationElement(implementation, AbsoluteMovementYId, AbsoluteMovementY);
+                VisualisationSupport.AssignValueToVisualisationElement(frame, AbsoluteMovementYId, AbsoluteMovementY);
             }
-            return implementation;
+            return frame;
         }
         #endregion
 

@@ -71,19 +71,19 @@ namespace VisualisationEnhancement
         {
             // The component is created by its guid and then initialised as the scroll bar type
             // before any geometry or values are set.
-            var creator = (IVisualElem)ComponentManager.Singleton.CreateInstance(scrollBarGuid);
-            creator.Init(new ScrollBarInitialisation(String.Empty, Guid.Empty, ScrollBarTypeName));
-            creator.SetRect(Position.X, Position.Y, Position.Width, Position.Height);
-            creator.InstanceName = instanceName;
+            var element = (IVisualElem)ComponentManager.Singleton.CreateInstance(scrollBarGuid);
+            element.Init(new ScrollBarInitialisation(String.Empty, Guid.Empty, ScrollBarTypeName));
+            element.SetRect(Position.X, Position.Y, Position.Width, Position.Height);
+            element.InstanceName = instanceName;
             // The orientation is written as the text of the enum member name, not as a number.
             var orientation = Orientation == BarOrientation.HORIZONTAL ? "HORIZONTAL" : "VERTICAL";
-            VisualisationSupport.AssignValueToVisualisationElement(creator, ScrollBarOrientationId, orientation);
+            VisualisationSupport.AssignValueToVisualisationElement(element, ScrollBarOrientationId, orientation);
             // Range bounds and the bound variable are passed as strings, so they can hold
             // expressions or variable names as well as literals.
-            VisualisationSupport.AssignValueToVisualisationElement(creator, RangeMaximumId, MaximumValue);
-            VisualisationSupport.AssignValueToVisualisationElement(creator, RangeMinimumId, MinimumValue);
-            VisualisationSupport.AssignValueToVisualisationElement(creator, VariableId,Value);
-            return creator;
+            VisualisationSupport.AssignValueToVisualisationElement(element, RangeMaximumId, MaximumValue);
+            VisualisationSupport.AssignValueToVisualisationElement(element, RangeMinimumId, MinimumValue);
+            VisualisationSupport.AssignValueToVisualisationElement(element, VariableId,Value);
+            return element;
         }
 
         public System.Collections.Generic.List<IInputActionCreator> GetInputActions(string eventName)

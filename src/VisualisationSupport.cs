@@ -14,11 +14,11 @@ namespace VisualisationEnhancement {
             }
             // The value is passed to the lookup as well as assigned afterwards, so the member is
             // resolved for that value before it is set.
-            IVisualElemMember check = provider.GetVisualElemMember(identifier, null, true, value);
-            if(check == null) {
+            IVisualElemMember member = provider.GetVisualElemMember(identifier, null, true, value);
+            if(member == null) {
                 return;
             }
-            check.Value = value;
+            member.Value = value;
         }
     }
 }
