@@ -22,7 +22,7 @@ namespace VisualisationEnhancement
         private const long VariableId = 1057716461;
         private const long RangeMinimumId =3598130195;
         private const long RangeMaximumId = 2245068023;
-        private IVisualElemEditiorContext _editiorContext;
+        private IVisualElemEditiorContext editorContext;
 
         private readonly Guid scrollBarGuid = new Guid("{F86C2928-8614-4cca-824B-E819AC4D58C4}");
 
@@ -31,7 +31,7 @@ namespace VisualisationEnhancement
         /// The getter is private and only marked as implicitly used, so callers can supply a
         /// context but never read it back.
         /// </summary>
-        public IVisualElemEditiorContext EditorContext { [UsedImplicitly] private get { return _editiorContext; } set { _editiorContext = value; } }
+        public IVisualElemEditiorContext EditorContext { [UsedImplicitly] private get { return editorContext; } set { editorContext = value; } }
 
         private Rectangle position;
 
